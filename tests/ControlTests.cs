@@ -1,11 +1,8 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class ControlTests
 {
-	static string Time() { return Host.Labels.Single(l => l.StartsWith("Time ")); }
-
 	[Fact]
 	public void RestartBringsTheSameLayoutAFullClockAndTheCharges()
 	{
@@ -60,13 +57,13 @@ public class ControlTests
 		Hra.Click("Button_pause", 1);
 		Assert.Contains("Pause", Host.Labels);
 		Assert.Equal(0, GameObject.Find("Hex_0_0").renderer.material.color.a);
-		string paused = Time();
+		string paused = Hra.Clock();
 		Hra.Click("Button_cas", 3);
 		Assert.False(Main.casActive);
-		Assert.Equal(paused, Time());
+		Assert.Equal(paused, Hra.Clock());
 		Hra.Click("Button_pause", 2);
 		Assert.DoesNotContain("Pause", Host.Labels);
-		Assert.NotEqual(paused, Time());
+		Assert.NotEqual(paused, Hra.Clock());
 	}
 
 	[Fact]

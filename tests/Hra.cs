@@ -110,6 +110,11 @@ static class Hra
 		throw new ArgumentException("no item " + item + " on the board");
 	}
 
+	public static string Clock()
+	{
+		return Host.Labels.Single(l => l.StartsWith("Time "));
+	}
+
 	public static bool Shown(string name)
 	{
 		return GameObject.Find(name).renderer.enabled;

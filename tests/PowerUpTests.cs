@@ -4,22 +4,20 @@ using Xunit;
 
 public class PowerUpTests
 {
-	static string Time() { return Host.Labels.Single(l => l.StartsWith("Time ")); }
-
 	[Fact]
 	public void FrozenTimeStopsTheClockForTenSecondsAndKeepsWhatIsLeftWhenStopped()
 	{
 		Hra.Play(1, 0);
 		Hra.Click("Button_cas", 0.5f);
 		Assert.True(Main.casActive && Hra.Shown("Button_hotoc1") && Main.audioFrozen.isPlaying);
-		string frozen = Time();
+		string frozen = Hra.Clock();
 		Hra.Wait(5);
-		Assert.Equal(frozen, Time());
+		Assert.Equal(frozen, Hra.Clock());
 		Hra.Click("Button_cas", 0.5f);
 		Assert.False(Main.casActive || Hra.Shown("Button_hotoc1"));
 		Assert.True(Main.cassec > 4);
 		Hra.Wait(1);
-		Assert.NotEqual(frozen, Time());
+		Assert.NotEqual(frozen, Hra.Clock());
 		Hra.Click("Button_cas", 0.5f);
 		Assert.True(Main.casActive);
 		Hra.Wait(5);
