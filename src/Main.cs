@@ -351,13 +351,14 @@ public class Main : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The six neighbours of (x,y) clockwise from the one above, then (x,y) itself.
+	/// Neighbour k of (x,y), clockwise from the one above: 0 up, 1 upper right, 2 lower right, 3 down,
+	/// 4 lower left, 5 upper left; 6 is (x,y) itself.
 	/// </summary>
-	static void Okolie (int x, int y, out int[] kx, out int[] ky) {
-		// Row of the upper diagonal neighbours.
+	static void Sused (int x, int y, int k, out int sx, out int sy) {
+		// Row of the upper diagonal neighbours: odd columns stand half a cell higher.
 		int h = y + x % 2;
-		kx = new int[]{x, x+1, x+1, x, x-1, x-1, x};
-		ky = new int[]{y+1, h, h-1, y-1, h-1, h, y};
+		sx = k == 0 || k == 3 || k == 6 ? x : k < 3 ? x + 1 : x - 1;
+		sy = k == 0 ? y + 1 : k == 3 ? y - 1 : k == 6 ? y : k == 1 || k == 5 ? h : h - 1;
 	}
 
 	/// <summary>
@@ -368,13 +369,14 @@ public class Main : MonoBehaviour {
 		for(int i = 0; i < stlpec; i++){
 			for(int j = 0; j < riadok; j++){
 				if((pole_podlaha[i,j] != 1 && pole_podlaha[i,j] != 2) || pole_itemy[i,j] != 0 || pole_pohyb[i,j] != 0){continue;}
-				int h = j + i % 2;
-				if(Stoji(i, j+1)){
-					Presun(i, j+1, i, j, false);
-				}else if(Stoji(i-1, h)){
-					Presun(i-1, h, i, j, true);
-				}else if(Stoji(i+1, h)){
-					Presun(i+1, h, i, j, true);
+				// Above first, then the upper left and the upper right neighbour.
+				for(int n = 0; n < 3; n++){
+					int x, y;
+					Sused(i, j, n == 0 ? 0 : n == 1 ? 5 : 1, out x, out y);
+					if(Stoji(x, y)){
+						Presun(x, y, i, j, n != 0);
+						break;
+					}
 				}
 			}
 		}
@@ -397,10 +399,9 @@ public class Main : MonoBehaviour {
 		for(int i = 0; i < stlpec; i++){
 			for(int j = 0; j < riadok; j++){
 				for(int smer = 0; smer < 3; smer++){
-					int x1 = i + (smer == 0 ? 0 : 1);
-					int y1 = j + (smer == 0 ? 1 : smer == 1 ? i % 2 : i % 2 - 1);
-					int x2 = x1 + (smer == 0 ? 0 : 1);
-					int y2 = y1 + (smer == 0 ? 1 : smer == 1 ? x1 % 2 : x1 % 2 - 1);
+					int x1, y1, x2, y2;
+					Sused(i, j, smer, out x1, out y1);
+					Sused(x1, y1, smer, out x2, out y2);
 					if(Stoji(i, j) && Stoji(x1, y1) && Stoji(x2, y2) && pole_typ[x1,y1] == pole_typ[i,j] && pole_typ[x2,y2] == pole_typ[i,j]){
 						zhoda[i,j] = true;
 						zhoda[x1,y1] = true;
@@ -528,24 +529,26 @@ public class Main : MonoBehaviour {
 	/// The still items around (x,y) move one step clockwise round it, when nothing there moves.
 	/// </summary>
 	public void Otacka (int x, int y) {
-		int[] kx, ky;
-		Okolie(x, y, out kx, out ky);
-		System.Collections.Generic.List<int> kruh = new System.Collections.Generic.List<int>();
+		// The floor 1 and 2 cells of the ring, in order.
+		int[] kx = new int[6];
+		int[] ky = new int[6];
+		int pocet = 0;
 		for(int k = 0; k < 6; k++){
-			if(kx[k] < 0 || kx[k] >= stlpec || ky[k] < 0 || ky[k] >= riadok){continue;}
-			if(pole_podlaha[kx[k],ky[k]] != 1 && pole_podlaha[kx[k],ky[k]] != 2){continue;}
-			if(pole_pohyb[kx[k],ky[k]] != 0){return;}
-			kruh.Add(k);
+			Sused(x, y, k, out kx[pocet], out ky[pocet]);
+			if(kx[pocet] < 0 || kx[pocet] >= stlpec || ky[pocet] < 0 || ky[pocet] >= riadok){continue;}
+			if(pole_podlaha[kx[pocet],ky[pocet]] != 1 && pole_podlaha[kx[pocet],ky[pocet]] != 2){continue;}
+			if(pole_pohyb[kx[pocet],ky[pocet]] != 0){return;}
+			pocet++;
 		}
-		int[] idy = new int[kruh.Count];
-		for(int n = 0; n < kruh.Count; n++){
-			idy[n] = pole_itemy[kx[kruh[n]],ky[kruh[n]]];
-			pole_itemy[kx[kruh[n]],ky[kruh[n]]] = 0;
-			pole_typ[kx[kruh[n]],ky[kruh[n]]] = 0;
+		int[] idy = new int[pocet];
+		for(int n = 0; n < pocet; n++){
+			idy[n] = pole_itemy[kx[n],ky[n]];
+			pole_itemy[kx[n],ky[n]] = 0;
+			pole_typ[kx[n],ky[n]] = 0;
 		}
-		for(int n = 0; n < kruh.Count; n++){
+		for(int n = 0; n < pocet; n++){
 			if(idy[n] == 0){continue;}
-			int dalsi = kruh[(n + 1) % kruh.Count];
+			int dalsi = (n + 1) % pocet;
 			GameObject.Find("Item_"+idy[n]).GetComponent<ItemSkript>().FallTo2(kx[dalsi], ky[dalsi]);
 		}
 	}
@@ -554,10 +557,10 @@ public class Main : MonoBehaviour {
 	/// The bomb: the item on (x,y) and its six neighbours are cleared.
 	/// </summary>
 	public void Flup (int x, int y) {
-		int[] kx, ky;
-		Okolie(x, y, out kx, out ky);
 		for(int k = 0; k < 7; k++){
-			if(Stoji(kx[k], ky[k])){GameObject.Find("Item_"+pole_itemy[kx[k],ky[k]]).GetComponent<ItemSkript>().Zabi();}
+			int sx, sy;
+			Sused(x, y, k, out sx, out sy);
+			if(Stoji(sx, sy)){GameObject.Find("Item_"+pole_itemy[sx,sy]).GetComponent<ItemSkript>().Zabi();}
 		}
 	}
 
@@ -594,19 +597,19 @@ public class Main : MonoBehaviour {
 	void NajdiTah () {
 		for(int i = 0; i < stlpec; i++){
 			for(int j = 0; j < riadok; j++){
-				int[] kx, ky;
-				Okolie(i, j, out kx, out ky);
 				for(int k = 0; k < 6; k++){
-					if(!Stoji(i, j) || !Stoji(kx[k], ky[k])){continue;}
+					int sx, sy;
+					Sused(i, j, k, out sx, out sy);
+					if(!Stoji(i, j) || !Stoji(sx, sy)){continue;}
 					byte typ = pole_typ[i,j];
-					pole_typ[i,j] = pole_typ[kx[k],ky[k]];
-					pole_typ[kx[k],ky[k]] = typ;
+					pole_typ[i,j] = pole_typ[sx,sy];
+					pole_typ[sx,sy] = typ;
 					bool je = Najdi(new bool[stlpec,riadok]);
-					pole_typ[kx[k],ky[k]] = pole_typ[i,j];
+					pole_typ[sx,sy] = pole_typ[i,j];
 					pole_typ[i,j] = typ;
 					if(je){
 						Tutitem = pole_itemy[i,j];
-						tutPartner = pole_itemy[kx[k],ky[k]];
+						tutPartner = pole_itemy[sx,sy];
 						return;
 					}
 				}
