@@ -196,9 +196,10 @@ public class ItemSkript : MonoBehaviour {
 			}
 
 			float trvanie = 0.15f;
-			// Normalised progress over 0.15 s; Vector3.Lerp clamps, so a late frame with dlzka 1.3
-			// still lands exactly on Kam.
+			// Normalised progress over 0.15 s, held at 1 so a late frame lands exactly on Kam with no
+			// spin left.
 			float dlzka = (Time.time - startTimex) / trvanie;
+			if (dlzka > 1f) { dlzka = 1f; }
 			transform.position = Vector3.Lerp (Odkial, Kam, dlzka);
 			if (Main.flameitem == somi) {
 				Vector3 zal = transform.position;

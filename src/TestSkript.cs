@@ -140,14 +140,15 @@ public class TestSkript : MonoBehaviour
 		}
 		Vector3 piece=transform.position;
 
-		// The selected cell's own mark is counted but records no Markers entry, so the Markers
-		// slot used by the next neighbour lags MarkCount by one.
+		// The selected cell's own mark records its own item, so no slot keeps an id from an
+		// earlier selection.
 		if (Testni (i,j) == true)
 		{
 			piece.z=-2;
 			atachedMark = (GameObject)Instantiate(markPrefab, piece, Quaternion.identity);
 			Main.MarkCount=Main.MarkCount+1;
 			atachedMark.name = "Mark_"+Main.MarkCount;
+			Main.Markers[Main.MarkCount]=Main.pole_itemy[i,j];
 
 		}
 		if (Testni (i,j+1) == true)

@@ -30,6 +30,22 @@ public class PlayTests
 		Assert.Equal((6, 5), Hra.Cell(Main.oznacene1));
 	}
 
+	[Fact]
+	public void ASlideEndsUnturnedAndAClickOnItsCellLeavesNoStaleMarkForALaterSwap()
+	{
+		Hra.Start();
+		Hra.Load(Hra.Layout("0,0,A 1,0,B 1,1,C 5,0,D"));
+		int a = Main.pole_itemy[0, 0], c = Main.pole_itemy[1, 1], d = Main.pole_itemy[5, 0];
+		Hra.Click("Test_0_0", 0.1f);
+		Hra.Click("Test_1_0", 0);
+		Hra.Click("Test_1_0", 1);
+		Assert.Equal(0f, GameObject.Find("Item_" + a).transform.rotation.z, 3);
+		Hra.Click("Test_5_0", 0.1f);
+		Hra.Click("Test_1_1", 1);
+		Assert.Equal((1, 1), Hra.Cell(c));
+		Assert.Equal((5, 0), Hra.Cell(d));
+	}
+
 	[Theory]
 	[InlineData("0,0,A 0,1,A 0,2,A", 0)]
 	[InlineData("0,0,A 1,0,A 2,1,A", 0)]
