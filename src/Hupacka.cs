@@ -54,6 +54,7 @@ public float Rozsah = 0.2f;
 			collider.enabled = true;
 			Zvec = false;
 			Zmensi = true;
+			startTimex = Time.time;
 			}
 		transform.localScale = Overscale;
 		}
@@ -212,7 +213,10 @@ public float Rozsah = 0.2f;
 		// A click on a locked world window shows the locked popup once until it finishes.
 		if(Main.locklevel[SomLevel] != 1 && Okno && Main.need2 == 0){
 			Main.need2 = 1;
-			Main.audioNeed2.Play();
+			if(Main.SETTING_Sound == true)
+			{
+				Main.audioNeed2.Play();
+			}
 		}
 	}
 }

@@ -296,9 +296,12 @@ public class TestSkript : MonoBehaviour
 			}
 			
 			ItemSkript item1;
-			item1= GameObject.Find ("Item_"+Main.pole_itemy[i,j]).GetComponent<ItemSkript>();	
-			
-			print ("x:"+i+" y:"+j+" pohyb:"+Main.pole_pohyb[i,j]+" itmx:"+item1.somx+" itmy:"+item1.somy );
+			if (Main.pole_itemy[i,j]!=0)
+			{
+				item1= GameObject.Find ("Item_"+Main.pole_itemy[i,j]).GetComponent<ItemSkript>();	
+				
+				print ("x:"+i+" y:"+j+" pohyb:"+Main.pole_pohyb[i,j]+" itmx:"+item1.somx+" itmy:"+item1.somy );
+			}
 			
 			
 			if (Main.stavhry==5 && Main.pole_podlaha[i,j]!=0 && Main.pole_itemy[i,j]!=0 && Main.zhasni==false)
