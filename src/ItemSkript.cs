@@ -39,9 +39,13 @@ public class ItemSkript : MonoBehaviour {
 
 	IEnumerator pauza() {
 		// Marks the cell as clearing (2) and counts it in bumovia for the 0.2 s before the arrays
-		// are zeroed.
+		// are zeroed; a selection of this item is dropped with its marks.
 		Main.pole_pohyb[somx,somy]=2;
 		Main.bumovia++;
+		if (Main.oznacene1==somi) {
+			Main.oznacene1 = 0;
+			TestSkript.ZrusZnacky();
+		}
 		yield return new WaitForSeconds(0.2f);
 		// Skipped once the level has ended; flameitem is reset to 0 so this fires at most once per
 		// flame item.

@@ -51,10 +51,12 @@ public class PowerUpTests
 	}
 
 	[Fact]
-	public void ABombClearsAnItemAtTheEdgeWithItsNeighboursAndSelectsNothing()
+	public void ABombClearsAnItemAtTheEdgeWithItsNeighboursAndTheSelectionOfOne()
 	{
 		Hra.Start();
 		Hra.Load(Hra.Layout("0,0,A 0,1,B 1,0,C 2,0,D 5,5,E"));
+		int d = Main.pole_itemy[2, 0];
+		Hra.Click("Test_1_0", 0.1f);
 		Hra.Click("Button_bomb", 0.5f);
 		Assert.True(Main.klikbomb && Hra.Shown("Button_hotoc3"));
 		Assert.True(Host.Click("Test_0_0"));
@@ -68,6 +70,8 @@ public class PowerUpTests
 		Assert.Equal("_.", rows[5].Substring(0, 2));
 		Assert.Equal("__D", rows[6].Substring(0, 3));
 		Assert.Equal('E', rows[1][5]);
+		Hra.Click("Test_2_0", 0.1f);
+		Assert.Equal(d, Main.oznacene1);
 	}
 
 	[Fact]
