@@ -11,7 +11,7 @@ public class HelpScript : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Needs at least one AudioSource on the object.
-		audioButton = (AudioSource)GetComponents<AudioSource>()[0];
+		audioButton = GetComponents<AudioSource>()[0];
 		renderer.enabled = false;
 		collider.enabled = false;
 	}

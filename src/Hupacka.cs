@@ -29,7 +29,7 @@ public float Rozsah = 0.2f;
 	// Use this for initialization
 	void Start () {
 		if(SomLevel != 0){
-			audioButton = (AudioSource)GetComponents<AudioSource>()[0];
+			audioButton = GetComponents<AudioSource>()[0];
 		}
 		Startpos = transform.position;
 		Overpos = Startpos;

@@ -21,7 +21,7 @@ public class TSInAppAssets : IStoreAssets {
     public static VirtualCurrencyPack GOLDS30_PACK = new VirtualCurrencyPack("30 Golds", "30 Golds", TSInAppAssets.GOLDS30_PACK_PRODUCT_ID, 30, TSInAppAssets.GOLD_CURRENCY_ITEM_ID, new PurchaseWithMarket(TSInAppAssets.GOLDS30_PACK_PRODUCT_ID, 0.99));
     public static VirtualCurrencyPack GOLDS100_PACK = new VirtualCurrencyPack("100 Golds", "100 Golds", TSInAppAssets.GOLDS100_PACK_PRODUCT_ID, 100, TSInAppAssets.GOLD_CURRENCY_ITEM_ID, new PurchaseWithMarket(TSInAppAssets.GOLDS100_PACK_PRODUCT_ID, 1.99));
     public static VirtualCurrencyPack GOLDS1000_PACK = new VirtualCurrencyPack("1000 Golds", "1000 Golds", TSInAppAssets.GOLDS1000_PACK_PRODUCT_ID, 1000, TSInAppAssets.GOLD_CURRENCY_ITEM_ID, new PurchaseWithMarket(TSInAppAssets.GOLDS1000_PACK_PRODUCT_ID, 4.99));
-    public static VirtualCategory GENERAL_CATEGORY = new VirtualCategory("General", new List<string>((IEnumerable<string>)new string[0]));
+    public static VirtualCategory GENERAL_CATEGORY = new VirtualCategory("General", new List<string>(new string[0]));
     public int GetVersion() {
         // Soomla compares this number with the stored one to decide whether to reload the
         // catalogue. Raise it whenever any item here changes.
