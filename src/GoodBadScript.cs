@@ -43,10 +43,10 @@ public class GoodBadScript : MonoBehaviour {
 					polomery.x += perc;
 					polomery.y += perc/5;
 					transform.localScale = polomery;
-					Color zzz = renderer.material.color;
-					if(zzz.a > 0.01F){
-					zzz.a -= 0.9F* Time.deltaTime;
-					renderer.material.color = zzz;
+					Color farba = renderer.material.color;
+					if(farba.a > 0.01F){
+					farba.a -= 0.9F* Time.deltaTime;
+					renderer.material.color = farba;
 					}
 				}else{
 				Main.need2 = 0;
@@ -80,10 +80,10 @@ public class GoodBadScript : MonoBehaviour {
 					polomery.x += perc;
 					polomery.y += perc/5;
 					transform.localScale = polomery;
-					Color zzz = renderer.material.color;
-					if(zzz.a > 0.01F){
-					zzz.a -= 0.9F* Time.deltaTime;
-					renderer.material.color = zzz;
+					Color farba = renderer.material.color;
+					if(farba.a > 0.01F){
+					farba.a -= 0.9F* Time.deltaTime;
+					renderer.material.color = farba;
 					}
 				}else{
 				Main.need = 0;

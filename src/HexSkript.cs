@@ -23,22 +23,22 @@ float sekundax;
 	void Update () {
 		// Cells fade at 4 alpha per second, so a full fade takes 0.25 s.
 		if(Main.zhasni && svieti == true){
-		Color zikmund = renderer.material.color;
-		zikmund.a -= 4F* Time.deltaTime;
-			if(zikmund.a < 0){
-			zikmund.a = 0;
+		Color farba = renderer.material.color;
+		farba.a -= 4F* Time.deltaTime;
+			if(farba.a < 0){
+			farba.a = 0;
 			svieti = false;
 			}
-		renderer.material.color = zikmund;
+		renderer.material.color = farba;
 		}
 		if(Main.zhasni == false && svieti == false){
-		Color zikmund = renderer.material.color;
-		zikmund.a += 4F* Time.deltaTime;
-			if(zikmund.a > 1){
-			zikmund.a = 1;
+		Color farba = renderer.material.color;
+		farba.a += 4F* Time.deltaTime;
+			if(farba.a > 1){
+			farba.a = 1;
 			svieti = true;
 			}
-		renderer.material.color = zikmund;
+		renderer.material.color = farba;
 		}
 	if(jestav != stav){
 	SetFrame(stav);
