@@ -249,13 +249,13 @@ public class AnimButton : MonoBehaviour {
 							{
 								Main.audioFrozen.Play();
 							}
-							GameObject PBmana = GameObject.Find("Button_hotoc1");
+							GameObject PBcas = GameObject.Find("Button_hotoc1");
 							Vector3 Locator2 = gameObject.transform.position;
 							
 							// z -6.1 places the highlight in front of the button.
 							Locator2.z = -6.1f;
-							PBmana.transform.position = Locator2;
-							PBmana.renderer.enabled = true;
+							PBcas.transform.position = Locator2;
+							PBcas.renderer.enabled = true;
 					}else{
 							if(Main.casActive == true){
 							GameObject.Find("Button_hotoc1").renderer.enabled = false;
